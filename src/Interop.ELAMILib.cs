@@ -296,6 +296,70 @@ namespace ELAMILib
             typeof(IElamiEvents_EventProvider).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
+        /// <summary>
+        /// Under the provider's lock this unadvises every sink still held and releases the
+        /// connection point. Being a finalizer, it lets no exception out.
+        /// </summary>
+        ~IElamiEvents_EventProvider()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if ((m_ConnectionPoint != null))
+                    {
+                        int cnt = m_aEventSinkHelpers.Count;
+                        for (int i = 0; (i < cnt); i = (i + 1))
+                        {
+                            IElamiEvents_SinkHelper tmpSinkHelper = ((IElamiEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+                            m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+                        }
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    }
+                }
+                catch (System.Exception)
+                {
+                }
+            }
+        }
+        event IElamiEvents_NotifyJobEventHandler IElamiEvents_Event.NotifyJob
+        {
+            add { add_NotifyJob(value); }
+            remove { remove_NotifyJob(value); }
+        }
+        event IElamiEvents_NotifyErrorEventHandler IElamiEvents_Event.NotifyError
+        {
+            add { add_NotifyError(value); }
+            remove { remove_NotifyError(value); }
+        }
+        event IElamiEvents_NotifyInputEventEventHandler IElamiEvents_Event.NotifyInputEvent
+        {
+            add { add_NotifyInputEvent(value); }
+            remove { remove_NotifyInputEvent(value); }
+        }
+        event IElamiEvents_NotifyCommandEventHandler IElamiEvents_Event.NotifyCommand
+        {
+            add { add_NotifyCommand(value); }
+            remove { remove_NotifyCommand(value); }
+        }
+    }
+
+    [ComEventInterface(typeof(IElamiEvents), typeof(IElamiEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]  //System.Int16=0x0010: FHidden
+    [ComVisible(false)]
+    public interface IElamiEvents_Event
+    {
+        event IElamiEvents_NotifyJobEventHandler NotifyJob;
+        event IElamiEvents_NotifyErrorEventHandler NotifyError;
+        event IElamiEvents_NotifyInputEventEventHandler NotifyInputEvent;
+        event IElamiEvents_NotifyCommandEventHandler NotifyCommand;
+    }
+
+    [Guid("1339E144-0444-11D6-B69A-0002B3286B4A")]
+    [CoClass(typeof(ELAMIClass))]
+    [ComImport()]
+    public interface ELAMI : IElami, IElamiEvents_Event
+    {
     }
     [Guid("1339E146-0444-11D6-B69A-0002B3286B4A")]
     [ClassInterface(ClassInterfaceType.None)]
@@ -405,6 +469,11 @@ namespace ELAMILib
         [DispId(-552)]  //=0xfffffdd8
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern void AboutBox();
+
+        public virtual extern event IElamiEvents_NotifyJobEventHandler NotifyJob;
+        public virtual extern event IElamiEvents_NotifyErrorEventHandler NotifyError;
+        public virtual extern event IElamiEvents_NotifyInputEventEventHandler NotifyInputEvent;
+        public virtual extern event IElamiEvents_NotifyCommandEventHandler NotifyCommand;
     }
 
     [Guid("3567A841-CF9B-11D6-B773-0002B3286B4A")]
@@ -416,6 +485,13 @@ namespace ELAMILib
         [DispId(4)]  //=0x4
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         CompareType CompareRelease([MarshalAs(UnmanagedType.IDispatch)] object ObjRelease);
+    }
+
+    [Guid("3567A841-CF9B-11D6-B773-0002B3286B4A")]
+    [CoClass(typeof(ELAMInfoClass))]
+    [ComImport()]
+    public interface ELAMInfo : IELAMInfo
+    {
     }
 
     [Guid("3567A843-CF9B-11D6-B773-0002B3286B4A")]
