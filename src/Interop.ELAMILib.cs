@@ -8,40 +8,40 @@ namespace ELAMILib
     [ClassInterface(ClassInterfaceType.None)]
     public sealed class IElamiEvents_SinkHelper : IElamiEvents
     {
-        public void NotifyJob(int first, int second)
+        public void NotifyJob(int JobID, int JobCode)
         {
             if ((m_NotifyJobDelegate != null))
             {
-                m_NotifyJobDelegate(first, second);
+                m_NotifyJobDelegate(JobID, JobCode);
             }
         }
-        public void NotifyError(int first, int second)
+        public void NotifyError(int JobID, int ErrorCode)
         {
             if ((m_NotifyErrorDelegate != null))
             {
-                m_NotifyErrorDelegate(first, second);
+                m_NotifyErrorDelegate(JobID, ErrorCode);
             }
         }
         /// <summary>
         /// The text argument is passed by reference, so a handler may replace the string and the
         /// new value goes back to the COM caller.
         /// </summary>
-        public void NotifyInputEvent(int code, ref string text)
+        public void NotifyInputEvent(int ControlSource, ref string Data)
         {
             if ((m_NotifyInputEventDelegate != null))
             {
-                m_NotifyInputEventDelegate(code, ref text);
+                m_NotifyInputEventDelegate(ControlSource, ref Data);
             }
         }
         /// <summary>
         /// As with input events, the handler may rewrite the text and the change is seen by the COM
         /// caller.
         /// </summary>
-        public void NotifyCommand(int first, int second, ref string text)
+        public void NotifyCommand(int CmdID, int CmdError, ref string ExtraInfo)
         {
             if ((m_NotifyCommandDelegate != null))
             {
-                m_NotifyCommandDelegate(first, second, ref text);
+                m_NotifyCommandDelegate(CmdID, CmdError, ref ExtraInfo);
             }
         }
         public IElamiEvents_NotifyJobEventHandler m_NotifyJobDelegate;
