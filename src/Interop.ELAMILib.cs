@@ -4,7 +4,7 @@ using System.Runtime.InteropServices.ComTypes;
 using System.Runtime.CompilerServices;
 namespace ELAMILib
 {
-    [TypeLibType((System.Int16)TypeLibTypeFlags.FHidden)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
     public sealed class IElamiEvents_SinkHelper : IElamiEvents
     {
@@ -72,18 +72,15 @@ namespace ELAMILib
     {
         /// <summary>
         /// Init runs lazily from the first add, under the caller's lock, and again after the last
-        /// handler is removed. It asks the container for the connection point of the event
-        /// interface whose IID is built here and starts a fresh helper list.
+        /// handler is removed. It asks the container for the connection point of IElamiEvents
+        /// and starts a fresh helper list.
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
-            System.Guid tmpIID;
-            tmpIID = new Guid(0x1339e145, 0x444, 0x11d6, 0xb6, 0x9a, 00, 2, 0xb3, 0x28, 0x6b, 0x4a);;
+            System.Guid tmpIID = typeof(IElamiEvents).GUID;
             // FindConnectionPoint throws a COMException when the object does not expose this event
             // interface, so the first subscription fails rather than subscribing to nothing.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         public void add_NotifyJob(IElamiEvents_NotifyJobEventHandler NotifyJobDelegate)
