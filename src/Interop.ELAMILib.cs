@@ -95,14 +95,11 @@ namespace ELAMILib
                     Init();
                 }
                 IElamiEvents_SinkHelper tmpSinkHelper = new IElamiEvents_SinkHelper();
-                int tmpCookie = 0;
                 // Each handler gets its own sink and its own Advise cookie. The COM object
                 // therefore calls every sink once per event, and each sink forwards only to its
-                // one non-null delegate.
-                m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
-                // The cookie is stored on the helper because Unadvise needs exactly this value to
-                // detach that one sink.
-                tmpSinkHelper.m_dwCookie = tmpCookie;
+                // one non-null delegate. The cookie is stored on the helper because Unadvise needs
+                // exactly this value to detach that one sink.
+                m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
                 tmpSinkHelper.m_NotifyJobDelegate = NotifyJobDelegate;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
@@ -155,9 +152,7 @@ namespace ELAMILib
                     Init();
                 }
                 IElamiEvents_SinkHelper tmpSinkHelper = new IElamiEvents_SinkHelper();
-                int tmpCookie = 0;
-                m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
-                tmpSinkHelper.m_dwCookie = tmpCookie;
+                m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
                 tmpSinkHelper.m_NotifyErrorDelegate = NotifyErrorDelegate;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
@@ -197,9 +192,7 @@ namespace ELAMILib
                     Init();
                 }
                 IElamiEvents_SinkHelper tmpSinkHelper = new IElamiEvents_SinkHelper();
-                int tmpCookie = 0;
-                m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
-                tmpSinkHelper.m_dwCookie = tmpCookie;
+                m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
                 tmpSinkHelper.m_NotifyInputEventDelegate = NotifyInputEventDelegate;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
@@ -239,9 +232,7 @@ namespace ELAMILib
                     Init();
                 }
                 IElamiEvents_SinkHelper tmpSinkHelper = new IElamiEvents_SinkHelper();
-                int tmpCookie = 0;
-                m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
-                tmpSinkHelper.m_dwCookie = tmpCookie;
+                m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
                 tmpSinkHelper.m_NotifyCommandDelegate = NotifyCommandDelegate;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
             }
