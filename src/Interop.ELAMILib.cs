@@ -333,7 +333,7 @@ namespace ELAMILib
     }
 
     [ComEventInterface(typeof(IElamiEvents), typeof(IElamiEvents_EventProvider))]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]  //System.Int16=0x0010: FHidden
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public interface IElamiEvents_Event
     {
@@ -351,16 +351,16 @@ namespace ELAMILib
     }
     [Guid("1339E146-0444-11D6-B69A-0002B3286B4A")]
     [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]  //System.Int16=0x0022: FCanCreate, FControl
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ComSourceInterfaces("ELAMILib.IElamiEvents\0\0")]
     [ComImport()]
     public class ELAMIClass : IElami, ELAMI, IElamiEvents_Event
     {
-        [DispId(7)]  //=0x7
+        [DispId(7)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern int Initialize([In()] ActivationType Mode);
 
-        [DispId(8)]  //=0x8
+        [DispId(8)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern int Release([In()] int ModuleReference);
 
@@ -368,42 +368,42 @@ namespace ELAMILib
         /// exchangeFile is passed by reference as a BSTR, so the component may write a new string
         /// back into the caller's variable.
         /// </summary>
-        [DispId(9)]  //=0x9
+        [DispId(9)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern int Execute([In()] [MarshalAs(UnmanagedType.BStr)] ref string exchangeFile);
 
         /// <summary>
         /// This takes a code returned by the other calls and gives text for it.
         /// </summary>
-        [DispId(10)]  //=0xa
+        [DispId(10)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetErrorDescription([In()] int ErrorCode);
 
-        [DispId(11)]  //=0xb
+        [DispId(11)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern int ResumeJob([In()] int JobID, [In()] int Continue);
 
-        [DispId(12)]  //=0xc
+        [DispId(12)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern int GetJobStatus([In()] int JobID);
 
-        [DispId(13)]  //=0xd
+        [DispId(13)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern int SendFileToINFolder([In()] [MarshalAs(UnmanagedType.BStr)] ref string fileName);
 
         /// <summary>
         /// Both file names are passed by reference, so either may come back changed.
         /// </summary>
-        [DispId(14)]  //=0xe
+        [DispId(14)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern int GetFileFromOUTFolder([MarshalAs(UnmanagedType.BStr)] ref string fileIN, [MarshalAs(UnmanagedType.BStr)] ref string fileOUT);
 
-        [DispId(15)]  //=0xf
+        [DispId(15)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern int LockPeriphericals();
 
-        [DispId(16)]  //=0x10
+        [DispId(16)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern int UnlockPeriphericals();
 
@@ -411,50 +411,50 @@ namespace ELAMILib
         /// The command and its extra info are passed by reference, and either may be rewritten on
         /// return.
         /// </summary>
-        [DispId(17)]  //=0x11
+        [DispId(17)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern int SendCommand([MarshalAs(UnmanagedType.BStr)] ref string CmdString, [MarshalAs(UnmanagedType.BStr)] ref string ExtraInfo);
 
-        [DispId(18)]  //=0x12
+        [DispId(18)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern int BeginWorkSession();
 
-        [DispId(19)]  //=0x13
+        [DispId(19)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern int EndWorkSession();
 
         /// <summary>
         /// The raw string is passed by reference, so a reply can come back in the same variable.
         /// </summary>
-        [DispId(20)]  //=0x14
+        [DispId(20)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern int DirectIO([MarshalAs(UnmanagedType.BStr)] ref string ELAString);
 
-        [DispId(21)]  //=0x15
+        [DispId(21)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern int RemoveAllJob();
 
-        [DispId(22)]  //=0x16
+        [DispId(22)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object GetReleaseInfo(ReleaseInfo AppInfo);
 
-        [DispId(23)]  //=0x17
+        [DispId(23)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern int SetCurrentServerName([MarshalAs(UnmanagedType.BStr)] ref string RemoteServerName);
 
-        [DispId(24)]  //=0x18
+        [DispId(24)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern int SetCurrentServerPort(int ServerPort);
 
-        [DispId(25)]  //=0x19
+        [DispId(25)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern int IsEcrConnected();
 
         /// <summary>
         /// DispId -552 is the standard dispatch ID for AboutBox in ActiveX controls.
         /// </summary>
-        [DispId(-552)]  //=0xfffffdd8
+        [DispId(-552)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern void AboutBox();
 
@@ -466,11 +466,11 @@ namespace ELAMILib
 
     [Guid("3567A841-CF9B-11D6-B773-0002B3286B4A")]
     [ComImport()]
-    [TypeLibType(TypeLibTypeFlags.FDispatchable)]  //System.Int16=0x1000: FDispatchable
-    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]  //System.Int16=0x2
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IELAMInfo
     {
-        [DispId(4)]  //=0x4
+        [DispId(4)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         CompareType CompareRelease([MarshalAs(UnmanagedType.IDispatch)] object ObjRelease);
     }
@@ -484,11 +484,11 @@ namespace ELAMILib
 
     [Guid("3567A843-CF9B-11D6-B773-0002B3286B4A")]
     [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(TypeLibTypeFlags.FCanCreate)]  //System.Int16=0x0002: FCanCreate
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport()]
     public class ELAMInfoClass : IELAMInfo, ELAMInfo
     {
-        [DispId(4)]  //=0x4
+        [DispId(4)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern CompareType CompareRelease([MarshalAs(UnmanagedType.IDispatch)] object ObjRelease);
     }
