@@ -276,8 +276,7 @@ namespace ELAMILib
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
         /// <summary>
         /// Dispose invokes this type's Finalize through reflection and then suppresses finalization
-        /// so it cannot run a second time. GetMethod returns null when this type defines no
-        /// Finalize, and Invoke then throws.
+        /// so it cannot run a second time.
         /// </summary>
         public void Dispose()
         {
