@@ -68,7 +68,7 @@ namespace ELAMILib
     }
 
     //This is the class that does the actual connections and disconnections to the COM object
-    internal sealed partial class IElamiEvents_EventProvider : IElamiEvents_Event, IDisposable
+    internal sealed class IElamiEvents_EventProvider : IElamiEvents_Event, IDisposable
     {
         /// <summary>
         /// Init runs lazily from the first add, under the caller's lock, and again after the last
